@@ -7,11 +7,7 @@ public struct Vector2i
 {
     public int x, y;
 
-    public Vector2i(int x, int y)
-    {
-        this.x = x;
-        this.y = y;
-    }
+    public Vector2i(int x, int y) => (this.x, this.y) = (x, y);
 }
 
 public class Location
@@ -21,7 +17,7 @@ public class Location
 
 public class ZoneSystem
 {
-    public Dictionary<Vector2i, LocationInstance> m_locationInstances = new Dictionary<Vector2i, LocationInstance>();
+    public Dictionary<Vector2i, LocationInstance> m_locationInstances = new();
 
     public class LocationInstance
     {
@@ -40,19 +36,15 @@ public class ZoneSystem
         public Vector3 m_center;
         public float m_radius;
 
-        public ClearArea(Vector3 center, float radius)
-        {
-            m_center = center;
-            m_radius = radius;
-        }
+        public ClearArea(Vector3 center, float radius) => (m_center, m_radius) = (center, radius);
     }
 
-    // The game places the zone's vegetation outside the clear areas; the stand-in places none.
+    // The stand-in places no vegetation.
     public void PlaceVegetation(Vector2i zoneID, List<ClearArea> clearAreas)
     {
     }
 
-    // Zones are 64 units wide, so the point stays within 32 less the radius of the zone's position.
+    // Zones are 64 units wide: the point stays within 32 less the radius of the zone's position.
     public Vector3 GetRandomPointInZone(Vector2i zone, float locationRadius)
     {
         float range = 32f - locationRadius;
@@ -62,8 +54,5 @@ public class ZoneSystem
         return point;
     }
 
-    public Vector3 GetZonePos(Vector2i zone)
-    {
-        return new Vector3(zone.x * 64f, 0f, zone.y * 64f);
-    }
+    public Vector3 GetZonePos(Vector2i zone) => new Vector3(zone.x * 64f, 0f, zone.y * 64f);
 }
